@@ -172,6 +172,101 @@ namespace mcmc
 
             return p;
         }
+
+        /// <summary>
+        /// uniPoints возвращает пары последовательных равномерных чисел (u1, u2).
+        /// </summary>
+        private PointF[] uniPoints(Random rnd)
+        {
+            PointF[] pts = new PointF[2000];
+            for (int i = 0; i < pts.Length; i++)
+                pts[i] = new PointF((float)rnd.NextDouble(), (float)rnd.NextDouble());
+            return pts;
+        }
+
+        /// <summary>
+        /// normalPoints возвращает пары стандартных нормальных чисел (преобразование Бокса-Мюллера).
+        /// </summary>
+        private PointF[] normalPoints(Random rnd)
+        {
+            PointF[] pts = new PointF[2000];
+            for (int i = 0; i < pts.Length; i++)
+            {
+                double r = Math.Sqrt(-2 * Math.Log(1 - rnd.NextDouble()));
+                double phi = 2 * Math.PI * rnd.NextDouble();
+                pts[i] = new PointF((float)(r * Math.Cos(phi)), (float)(r * Math.Sin(phi)));
+            }
+            return pts;
+        }
+
+        /// <summary>
+        /// mcmcPoints возвращает цепь Метрополиса со случайным блужданием для плотности normal2var.
+        /// </summary>
+        private PointF[] mcmcPoints(Random rnd)
+        {
+            PointF[] pts = new PointF[2000];
+            double x = 0, y = 0;
+            for (int i = 0; i < pts.Length; i++)
+            {
+                double xn = x + 2 * rnd.NextDouble() - 1;
+                double yn = y + 2 * rnd.NextDouble() - 1;
+                if (rnd.NextDouble() < normal2var(xn, yn) / normal2var(x, y))
+                {
+                    x = xn;
+                    y = yn;
+                }
+                pts[i] = new PointF((float)x, (float)y);
+            }
+            return pts;
+        }
+
+        /// <summary>
+        /// plot рисует точки квадрата [min, max]x[min, max] в pictureBox1 под кнопкой Close.
+        /// </summary>
+        private void plot(PointF[] pts, float min, float max)
+        {
+            Bitmap bmp = new Bitmap(200, 200);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                foreach (PointF p in pts)
+                    g.FillRectangle(Brushes.DarkBlue, (p.X - min) / (max - min) * 198, (max - p.Y) / (max - min) * 198, 2, 2);
+            }
+            this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
+            this.pictureBox1.Location = new Point(12, this.buttonClose.Bottom + 6);
+            this.AutoSize = true;
+            this.pictureBox1.Image = bmp;
+        }
+
+        private void buttonWHNormal_Click(object sender, EventArgs e)
+        {
+            plot(normalPoints(new WH()), -4, 4);
+        }
+
+        private void buttonWHmcmc_Click(object sender, EventArgs e)
+        {
+            plot(mcmcPoints(new WH()), -4, 4);
+        }
+
+        private void buttonWHUni_Click(object sender, EventArgs e)
+        {
+            plot(uniPoints(new WH()), 0, 1);
+        }
+
+        private void buttonKissNormal_Click(object sender, EventArgs e)
+        {
+            plot(normalPoints(new Kiss()), -4, 4);
+        }
+
+        private void buttonKissMCMC_Click(object sender, EventArgs e)
+        {
+            plot(mcmcPoints(new Kiss()), -4, 4);
+        }
+
+        private void buttonKissUni_Click(object sender, EventArgs e)
+        {
+            plot(uniPoints(new Kiss()), 0, 1);
+        }
         
         private void buttonClose_Click(object sender, EventArgs e)
         {
